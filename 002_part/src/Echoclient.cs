@@ -16,6 +16,10 @@ public partial class Echoclient : System.Windows.Forms.Form
 	public Echoclient()
 	{    
 		InitializeComponent();
+		myclient=new TcpClient("localhost",8100);
+		networkStream=myclient.GetStream();
+		streamReader=new StreamReader(networkStream);
+		streamWriter=new StreamWriter(networkStream);
 	}
 
 	// The main entry point for the application.

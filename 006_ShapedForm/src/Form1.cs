@@ -7,6 +7,8 @@ namespace ShapedForm
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        private float rot;
+
         public Form1() =>
             InitializeComponent();
 
