@@ -47,7 +47,9 @@ public class FormTests
             Assert.Equal("second reply", ta.Text);
             form.Close();
         }
-        server.Kill();
+        // The closed form left the server nothing to read; with no reply to type, it ends.
+        server.StandardInput.Close();
+        Assert.True(server.WaitForExit(10000));
         string output = server.StandardOutput.ReadToEnd();
         Assert.Contains("Client:first", output);
         Assert.Contains("Client:second", output);
