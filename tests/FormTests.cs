@@ -11,8 +11,7 @@ public class FormTests
     [Fact]
     public void ServerSocket1RelaysEachLineAndTheOperatorsReply()
     {
-        var server = ConsoleTests.Start("ServerSocket1", "first reply\nsecond reply\n");
-        Assert.Equal("Server Started", server.StandardOutput.ReadLine());
+        var server = StartServer();
         using (var client = new TcpClient("localhost", 8100))
         {
             var reader = new StreamReader(client.GetStream());
@@ -23,17 +22,13 @@ public class FormTests
             Assert.Equal("second reply", reader.ReadLine());
             writer.WriteLine("bye");
         }
-        Assert.True(server.WaitForExit(10000));
-        string output = server.StandardOutput.ReadToEnd();
-        Assert.Contains("Client:first", output);
-        Assert.Contains("Client:second", output);
+        AssertEndedAfterBothLines(server);
     }
 
     [Fact]
     public void EchoclientShowsTheServersReplies()
     {
-        var server = ConsoleTests.Start("ServerSocket1", "first reply\nsecond reply\n");
-        Assert.Equal("Server Started", server.StandardOutput.ReadLine());
+        var server = StartServer();
         using (var form = new Echoclient())
         {
             form.Show();
@@ -49,6 +44,19 @@ public class FormTests
         }
         // The closed form left the server nothing to read; with no reply to type, it ends.
         server.StandardInput.Close();
+        AssertEndedAfterBothLines(server);
+    }
+
+    // The real server, both replies typed ahead on its input, once it says it listens.
+    static Process StartServer()
+    {
+        var server = ConsoleTests.Start("ServerSocket1", "first reply\nsecond reply\n");
+        Assert.Equal("Server Started", server.StandardOutput.ReadLine());
+        return server;
+    }
+
+    static void AssertEndedAfterBothLines(Process server)
+    {
         Assert.True(server.WaitForExit(10000));
         string output = server.StandardOutput.ReadToEnd();
         Assert.Contains("Client:first", output);
