@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Microsoft.Win32;
 using Xunit;
@@ -18,6 +19,7 @@ public class ConsoleTests
             UseShellExecute = false,
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
+            RedirectStandardError = true,
             StandardOutputEncoding = System.Text.Encoding.UTF8
         };
         info.EnvironmentVariables["LANG"] = "C.UTF-8";
@@ -86,7 +88,7 @@ public class ConsoleTests
     public void PrintsItsValues(string program, string expected) => Assert.Equal(expected, Run(program));
 
     [Fact]
-    public void ReadRegDataPrintsTheValuesUnderItsKey()
+    public void ReadRegDataPrintsTheValuesUnderItsKeyAndFailsQuietlyWithoutIt()
     {
         using (var key = Registry.CurrentUser.CreateSubKey("Software\\公司名\\软件名"))
         {
@@ -96,5 +98,13 @@ public class ConsoleTests
         string[] lines = Lines(Run("ReadRegData"));
         Assert.Contains("color = red", lines);
         Assert.Contains("size = big", lines);
+
+        // A home of its own, with no registry yet, lacks the key.
+        string home = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        var process = Start("ReadRegData", "", "HOME", home);
+        process.StandardInput.Close();
+        Assert.Equal("", process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd());
+        process.WaitForExit();
+        Assert.Equal(1, process.ExitCode);
     }
 }

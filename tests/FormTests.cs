@@ -42,7 +42,7 @@ public class FormTests
             Assert.Equal("second reply", ta.Text);
             form.Close();
         }
-        // The closed form left the server nothing to read; with no reply to type, it ends.
+        // The closed form ended the server's input, and so the server.
         server.StandardInput.Close();
         AssertEndedAfterBothLines(server);
     }

@@ -30,15 +30,15 @@ public class ServerSocket1
    
    StreamReader sr=new StreamReader(ns);  // Reads characters from the stream
 
-    // done is only cleared on "bye", which also returns, so the cleanup after the loop is never
-    // reached.
+    // done is only cleared on "bye" or at the end of the client's input, which also return, so the
+    // cleanup after the loop is never reached.
     while(done)
 	{
 
      if(soc.Connected){
 	      from=sr.ReadLine();  //Read characters from stream
           Console.WriteLine("Client:"+from);   // values read from stream
-	      if(from=="bye")
+	      if(from==null || from=="bye")
 	       {
 	        done=false;
 

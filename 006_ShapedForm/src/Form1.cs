@@ -34,7 +34,11 @@ namespace ShapedForm
             e.Graphics.DrawPath(Pens.Red, path);
             // Any repaint, not only a timer tick, advances the angle another ten degrees.
             rot += (float)10.0;
+            Region oldRegion = this.Region;
             this.Region = new Region(path);
+            oldRegion?.Dispose();
+            myMatrix.Dispose();
+            path.Dispose();
         }
 
         void timer1_Tick(object sender, EventArgs e) =>

@@ -9,6 +9,8 @@ public class ReadRegData
         string subKey = "Software\\公司名\\软件名";
 
         RegistryKey RKSub = RK.OpenSubKey(subKey);
+        if( RKSub == null )
+            return 1;
         string[] names = RKSub.GetValueNames();
 
         foreach( string name in names )

@@ -14,7 +14,7 @@ class MyClass
         Console.WriteLine("10 | 20 = {0}", d);
 
         int e = a ^ b;
-        Console.WriteLine("10 ^ 20 = {0}", d);   
+        Console.WriteLine("10 ^ 20 = {0}", e);   
 
         // Prints 0000000a and fffffff5, since all 32 bits flip.
         Console.WriteLine("~ {0:x8}  = {1:x8}", a, ~a);
