@@ -33,7 +33,7 @@ namespace ShapedForm
             path.Transform(myMatrix);
             e.Graphics.DrawPath(Pens.Red, path);
             // Any repaint, not only a timer tick, advances the angle another ten degrees.
-            rot += (float)10.0;
+            rot += 10.0F;
             Region oldRegion = this.Region;
             this.Region = new Region(path);
             oldRegion?.Dispose();
