@@ -22,7 +22,7 @@ class typeTrans
         longValue = 2147483657L;
         // 2147483657 exceeds int.MaxValue by 10; an unchecked cast keeps the low 32 bits, giving
         // -2147483639.
-        int l16     = (int)longValue;
-        Console.WriteLine("(int){0} = {1}",longValue, l16);
+        int narrowedValue = (int)longValue;
+        Console.WriteLine("(int){0} = {1}",longValue, narrowedValue);
     }
 }
