@@ -5,9 +5,7 @@ public class AllProcess {
     public AllProcess() {}
 
     static public int Main(String[] args) {
-        Process[] p = new Process[100];
-        // Replaces the preallocated array, so its size of 100 never limits the count.
-        p = Process.GetProcesses();
+        Process[] p = Process.GetProcesses();
 
         // Stops at 20 or at the array length, so fewer than twenty processes prints them all
         // without overrunning.
